@@ -9,6 +9,7 @@ namespace WelneVio
 	{
 		None=1,
 		Classic=0,
+		FlatBorder=0,
 	};
 	/// <summary>
 	/// Enumerator for Element Orientation.
@@ -17,6 +18,7 @@ namespace WelneVio
 	{
 		Vertical=1,
 		Classic=0,
+		Horizontal=0,
 	};
 	/// <summary>
 	/// Enumerator for Element Styles.
