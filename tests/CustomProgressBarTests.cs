@@ -32,6 +32,10 @@ namespace Tests
 			bar.Value = 50;
 			bar.Minimum = 70;
 			Assert.Equal(0, FilledWidth(bar));
+			bar.Minimum = 0;
+			bar.Maximum = 100000000;
+			bar.Value = 50000000;
+			Assert.Equal(60, FilledWidth(bar));
 		}
 
 		[Fact]

@@ -152,6 +152,7 @@ namespace WelneVio
 			// client area.
 			g.DrawLine(myPen, 0, Height-1, Width - 1, Height-1);
 			g.DrawLine(myPen, Width - 1, 0, Width - 1, Height - 1);
+			myPen.Dispose();
 		}
 
 		private void drawBar(Graphics g) // gonna draw the bar an a background rectangle as it changes
@@ -169,15 +170,15 @@ namespace WelneVio
 				// Multiplying before dividing keeps precision under integer division. For example,
 				// Minimum 0, Maximum 100, value 50 and Width 120 give 50 * 120 / 100 = 60 pixels.
 				// Fractions are truncated.
-				int width = (x - Minimum) * this.Width / (Maximum - Minimum);
-				g.FillRectangle(new SolidBrush(self.color), 0,0, width, this.Height);
+				int width = (int)((long)(x - Minimum) * this.Width / (Maximum - Minimum));
+				using (SolidBrush brush = new SolidBrush(self.color)) g.FillRectangle(brush, 0,0, width, this.Height);
 			}
 			else
 			{
-				int height = (x - Minimum) * this.Height / (Maximum - Minimum);
+				int height = (int)((long)(x - Minimum) * this.Height / (Maximum - Minimum));
 				// The top edge is Height minus the filled height, so the bar grows upward from the
 				// bottom. With Height 10 and half progress, filling starts at y = 5.
-				g.FillRectangle(new SolidBrush(self.color), 0, this.Height - height, this.Width, this.Height);
+				using (SolidBrush brush = new SolidBrush(self.color)) g.FillRectangle(brush, 0, this.Height - height, this.Width, this.Height);
 			}
 		}
 		protected override void OnPaint(PaintEventArgs e)

@@ -88,6 +88,7 @@ namespace WelneVio
 				int y = (this.Height-1)*i/majorCount;
 				graphics.DrawLine(pen, center-majorHalf, y, center+majorHalf, y);
 			}
+			pen.Dispose();
 		}
 		#endregion
 	}
