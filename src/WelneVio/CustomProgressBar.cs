@@ -143,8 +143,7 @@ namespace WelneVio
 		private void drawBorder(Graphics g)
 		{
 			if (BorderStyle != BorderStyles.FlatBorder) return;
-			Color drawColor = new Color();
-			drawColor = ControlPaint.DarkDark(BackColor);
+			Color drawColor = ControlPaint.DarkDark(BackColor);
 			Pen myPen = new Pen(drawColor, 1); 
 			g.DrawLine(myPen, 0,0, Width, 0);
 			g.DrawLine(myPen, 0,0, 0, Height);
